@@ -1,0 +1,4 @@
+/// <summary>
+/// Indexes FollowCamera.cameraPositions.
+/// </summary>
+public enum CameraPosition { INITIAL, PLAYING }

@@ -1,0 +1,1 @@
+public enum CameraState { STATIC, TRACKING, CONSTANT_MOVE }

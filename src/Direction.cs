@@ -1,0 +1,1 @@
+public enum Direction { UP, DOWN, LEFT, RIGHT }

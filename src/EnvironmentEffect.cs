@@ -1,0 +1,4 @@
+/// <summary>
+/// Indexes SoundEngine.environmentEffects.
+/// </summary>
+public enum EnvironmentEffect { CHECKPOINT }

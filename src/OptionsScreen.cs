@@ -1,0 +1,2 @@
+public class OptionsScreen : GameScreen {
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ShopPlayer : MonoBehaviour {
+	public GameObject heroSign;
+	public int battery;
+}

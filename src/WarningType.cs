@@ -1,0 +1,1 @@
+public enum WarningType { NONE, LOW_BATTERY }

@@ -1,0 +1,44 @@
+// Stand-in for the Unity engine's small static helpers: Mathf, Random, Time, Debug and Input.
+using System.Collections.Generic;
+
+namespace UnityEngine {
+	public static class Mathf {
+		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
+		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp(t, 0, 1); }
+	}
+
+	public static class Random {
+		static System.Random source = new System.Random();
+
+		public static float value { get { return (float)source.NextDouble(); } }
+
+		public static Vector2 insideUnitCircle {
+			get {
+				double angle = source.NextDouble() * 2 * System.Math.PI, radius = System.Math.Sqrt(source.NextDouble());
+				return new Vector2((float)(radius * System.Math.Cos(angle)), (float)(radius * System.Math.Sin(angle)));
+			}
+		}
+	}
+
+	/// <summary>Set by Engine.Step.</summary>
+	public static class Time {
+		public static float time;
+		public static float deltaTime;
+	}
+
+	public static class Debug {
+		public static void Log(object message) { System.Console.WriteLine(message); }
+	}
+
+	public enum KeyCode { UpArrow, DownArrow, LeftArrow, RightArrow, Return, Escape }
+
+	/// <summary>The host sets keys for one frame (Engine.Step clears them) and holds the mouse.</summary>
+	public static class Input {
+		public static HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		public static bool[] mouseButtons = new bool[3];
+		public static Vector3 mousePosition;
+
+		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
+		public static bool GetMouseButton(int button) { return mouseButtons[button]; }
+	}
+}
