@@ -1,4 +1,1 @@
-/// <summary>
-/// Indexes FollowCamera.cameraPositions.
-/// </summary>
 public enum CameraPosition { INITIAL, PLAYING }

@@ -1,4 +1,1 @@
-/// <summary>
-/// Indexes SoundEngine.environmentEffects.
-/// </summary>
 public enum EnvironmentEffect { CHECKPOINT }

@@ -22,19 +22,17 @@ public class GameEngine : MonoBehaviour {
 		gui.showScreen(GUIScreen.START);
 	}
 
+	/// <summary>
+	/// In the order of Direction.
+	/// </summary>
+	protected KeyCode[] arrowKeys = { KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.RightArrow };
+
 	private void Update() {
 		if (gui.hasNavigableScreen()) {
-			if (Input.GetKeyDown(KeyCode.UpArrow)) {
-				gui.handleFocus(Direction.UP);
-			}
-			if (Input.GetKeyDown(KeyCode.DownArrow)) {
-				gui.handleFocus(Direction.DOWN);
-			}
-			if (Input.GetKeyDown(KeyCode.LeftArrow)) {
-				gui.handleFocus(Direction.LEFT);
-			}
-			if (Input.GetKeyDown(KeyCode.RightArrow)) {
-				gui.handleFocus(Direction.RIGHT);
+			for (int a = 0; a < arrowKeys.Length; a++) {
+				if (Input.GetKeyDown(arrowKeys[a])) {
+					gui.handleFocus((Direction)a);
+				}
 			}
 			if (Input.GetKeyDown(KeyCode.Return)) {
 				gui.handlePress();

@@ -5,8 +5,6 @@ public class InGameScreen : GameScreen {
 	public Transform bar;
 	public TextMesh collectedText;
 	public TextMesh scoreText;
-	protected float punchScale = 1.2f;
-	protected float punchTime = 0.1f;
 
 	public void updateBar(float val) {
 		bar.localScale.x = val;
@@ -16,13 +14,10 @@ public class InGameScreen : GameScreen {
 		StartCoroutine(punch());
 	}
 
-	/// <summary>
-	/// Enlarges the bar for punchTime, then puts back the scale it had.
-	/// </summary>
 	private IEnumerator punch() {
 		Vector3 scale = bar.localScale;
-		bar.localScale = scale * punchScale;
-		yield return new WaitForSeconds(punchTime);
+		bar.localScale = scale * 1.2f;
+		yield return new WaitForSeconds(0.1f);
 		bar.localScale = scale;
 	}
 

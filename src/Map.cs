@@ -8,9 +8,6 @@ public class Map : MonoBehaviour {
 	public Transform[] checkpoints;
 	public int checksPerWorld;
 
-	/// <summary>
-	/// The scroll range reaches from one end checkpoint to the other.
-	/// </summary>
 	public void init() {
 		scrolled.min = scrolled.max = scrollFor(checkpoints[0]);
 		foreach (Transform t in checkpoints) {

@@ -10,9 +10,6 @@ public class ScrolledObject : MonoBehaviour {
 	protected bool dragging;
 	protected float lastY;
 
-	/// <summary>
-	/// A time of 0 moves at once. Any other value tweens over that time.
-	/// </summary>
 	public void scrollTo(float y, float time) {
 		Vector3 pos = transform.position;
 		pos.y = Mathf.Clamp(y, min, max);
@@ -29,8 +26,7 @@ public class ScrolledObject : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// While the pointer is down its vertical movement, turned from pixels into units by the camera,
-	/// moves the object.
+	/// The pointer's vertical movement, from pixels into units by the camera.
 	/// </summary>
 	public void handleTouch() {
 		if (Input.GetMouseButton(0)) {

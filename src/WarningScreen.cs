@@ -3,7 +3,7 @@ using System.Collections;
 using GameToolkit.Localization;
 
 /// <summary>
-/// Shows a warning or a message for a time, then hides itself. warnings is indexed by WarningType.
+/// warnings is indexed by WarningType.
 /// </summary>
 public class WarningScreen : GameScreen {
 	public WarningType currentType;

@@ -1,6 +1,5 @@
-// Stand-in for the LeanTween tweening library: linear moves only, each run frame by frame by a small
-// component on the moved object, which removes itself at the end. As in the library, a tween goes on
-// while its object is inactive.
+// Stand-in for the LeanTween tweening library: linear moves, run by a component on the moved object
+// that goes on, as in the library, while the object is inactive.
 using UnityEngine;
 using System.Collections;
 
@@ -9,7 +8,6 @@ public class LeanTween {
 		start(gameObject, to, null, time);
 	}
 
-	/// <summary>Moves toward where target stands each frame.</summary>
 	public static void move(GameObject gameObject, Transform target, float time) {
 		start(gameObject, Vector3.zero, target, time);
 	}

@@ -10,7 +10,6 @@ public class StandInAdNetwork : AdvertisingNetwork {
 	public override void cacheInterstitial() { interstitial = true; }
 	public override bool hasInterstitial() { return interstitial; }
 
-	/// <summary>Uses the held interstitial; it shows until the next Update.</summary>
 	public override void showInterstitial() {
 		showingInterstitial = interstitial;
 		interstitial = false;
@@ -19,7 +18,6 @@ public class StandInAdNetwork : AdvertisingNetwork {
 	public override bool hasVideo() { return video; }
 	public override void cacheVideo() { video = true; }
 
-	/// <summary>Uses the held video and calls the completed callback, or the failed one with none held.</summary>
 	public override int showVideo() {
 		if (!video) {
 			videoFailed();

@@ -5,7 +5,6 @@ namespace UnityEngine {
 		public float orthographicSize = 5;
 		public Color backgroundColor;
 
-		/// <summary>x and y from the screen point by orthographicSize and the aspect, around the camera.</summary>
 		public Vector3 ScreenToWorldPoint(Vector3 p) {
 			float aspect = (float)Screen.width / Screen.height;
 			Vector3 offset = new Vector3((p.x / Screen.width * 2 - 1) * orthographicSize * aspect,
@@ -14,7 +13,7 @@ namespace UnityEngine {
 		}
 
 		public Ray ScreenPointToRay(Vector3 p) {
-			return new Ray(ScreenToWorldPoint(new Vector3(p.x, p.y, 0)), Vector3.forward);
+			return new Ray(ScreenToWorldPoint(p), Vector3.forward);
 		}
 	}
 
@@ -41,7 +40,6 @@ namespace UnityEngine {
 	}
 
 	public static class Physics {
-		/// <summary>The nearest active Collider on a layer in the mask within maxDistance.</summary>
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) {
 			hit = new RaycastHit();
 			float nearest = maxDistance;

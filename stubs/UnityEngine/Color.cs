@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine's small types the scripts name: Color, WaitForSeconds, SerializeField,
-// Material, TextMesh, AudioClip and AudioSource (which prints the clip's name in place of a sound device).
+// Stand-in for the Unity engine's small types; AudioSource prints the clip's name in place of a sound.
 namespace UnityEngine {
 	public struct Color {
 		public float r;

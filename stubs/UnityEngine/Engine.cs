@@ -11,10 +11,7 @@ namespace UnityEngine {
 			return roots.ToList().SelectMany(r => r.transform.GetComponentsInChildren<T>()).ToList();
 		}
 
-		/// <summary>
-		/// Start once, then Update, on each behaviour of an active object that was there when the frame
-		/// began; then the coroutines that are due; then the frame's keys are cleared.
-		/// </summary>
+		/// <summary>Behaviours added during a frame begin on the next.</summary>
 		public static void Step(float deltaTime) {
 			frame++;
 			Time.deltaTime = deltaTime;
@@ -33,11 +30,10 @@ namespace UnityEngine {
 			Input.keys.Clear();
 		}
 
-		/// <summary>Forgets every object and resets Time, as loading a new scene does.</summary>
+		/// <summary>As loading a new scene does.</summary>
 		public static void Clear() {
 			roots.Clear();
 			Time.time = 0;
-			Time.deltaTime = 0;
 			Input.keys.Clear();
 		}
 	}

@@ -14,13 +14,15 @@ namespace UnityEngine {
 
 		public static Vector2 insideUnitCircle {
 			get {
-				double angle = source.NextDouble() * 2 * System.Math.PI, radius = System.Math.Sqrt(source.NextDouble());
-				return new Vector2((float)(radius * System.Math.Cos(angle)), (float)(radius * System.Math.Sin(angle)));
+				Vector2 p;
+				do {
+					p = new Vector2(value * 2 - 1, value * 2 - 1);
+				} while (p.x * p.x + p.y * p.y > 1);
+				return p;
 			}
 		}
 	}
 
-	/// <summary>Set by Engine.Step.</summary>
 	public static class Time {
 		public static float time;
 		public static float deltaTime;
@@ -32,7 +34,7 @@ namespace UnityEngine {
 
 	public enum KeyCode { UpArrow, DownArrow, LeftArrow, RightArrow, Return, Escape }
 
-	/// <summary>The host sets keys for one frame (Engine.Step clears them) and holds the mouse.</summary>
+	/// <summary>The host sets keys for one frame and holds the mouse.</summary>
 	public static class Input {
 		public static HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		public static bool[] mouseButtons = new bool[3];

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine's MonoBehaviour: Awake, Start and Update by name, and coroutines
-// that Engine.Step resumes.
+// Stand-in for the Unity engine's MonoBehaviour: Awake, Start and Update by name, and coroutines.
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,7 +12,6 @@ namespace UnityEngine {
 			GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 		}
 
-		/// <summary>Runs to the first yield at once; the rest waits for a later frame.</summary>
 		public void StartCoroutine(IEnumerator routine) {
 			advance(routine);
 		}

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine's Object, GameObject and Component: a scene of named objects in a
-// hierarchy, each with its components. Nothing is drawn.
+// Stand-in for the Unity engine's Object, GameObject and Component: named objects in a hierarchy.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -7,7 +6,6 @@ namespace UnityEngine {
 	public class Object {
 		public string name;
 
-		/// <summary>Copies a GameObject with its components (not its children) to position.</summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
 			GameObject source = (GameObject)original;
 			GameObject copy = new GameObject(source.name);
@@ -20,7 +18,6 @@ namespace UnityEngine {
 			return copy;
 		}
 
-		/// <summary>Takes a GameObject, with all below it, out of the scene, or a component off its object.</summary>
 		public static void Destroy(Object obj) {
 			if (obj is GameObject go) {
 				go.transform.parent = null;
@@ -67,7 +64,6 @@ namespace UnityEngine {
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
-		/// <summary>Its own object's components and those of all below it.</summary>
 		public T[] GetComponentsInChildren<T>() {
 			List<T> found = gameObject.components.OfType<T>().ToList();
 			foreach (Transform child in transform.children) {

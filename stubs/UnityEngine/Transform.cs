@@ -13,7 +13,7 @@ namespace UnityEngine {
 			set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
 		}
 
-		/// <summary>Setting it keeps the world position, as the engine does.</summary>
+		/// <summary>Keeps the world position.</summary>
 		public Transform parent {
 			get { return parentTransform; }
 			set {
