@@ -8,7 +8,7 @@ namespace UnityEngine {
 		internal static int frame;
 
 		internal static List<T> all<T>() {
-			return roots.ToList().SelectMany(r => r.transform.GetComponentsInChildren<T>()).ToList();
+			return roots.SelectMany(r => r.transform.GetComponentsInChildren<T>()).ToList();
 		}
 
 		/// <summary>Behaviours added during a frame begin on the next.</summary>
