@@ -134,6 +134,7 @@ public class FollowCamera : MonoBehaviour {
 		
 		if (immediatelly) {
 			initialDelta = destDelta;
+			changeTime = 1.0f;
 		} else {
 			changeTime = 0.0f;
 		}
@@ -142,7 +143,9 @@ public class FollowCamera : MonoBehaviour {
 	protected void changeDelta() {
 		if (changeTime < 1.0f) {
 			changeTime += Time.deltaTime;
+			destPos -= initialDelta;
 			initialDelta = Vector3.Lerp(startDelta, destDelta, changeTime);
+			destPos += initialDelta;
 		}
 	}
 	
@@ -241,7 +244,7 @@ public class FollowCamera : MonoBehaviour {
 	}
 	
 	public void focusPosition(Vector3 pos, CameraDeltas delta, bool immediatelly = false) {
-		setCameraDelta(delta, false);	
+		setCameraDelta(delta, immediatelly);	
 		updateToPos(pos, immediatelly);
 	}
 	

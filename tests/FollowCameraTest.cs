@@ -8,19 +8,20 @@ public class FollowCameraTest {
 	[Fact]
 	public void theRigTracksTheTargetPlusTheDelta() {
 		rig.calculateDelta(new Vector3(0, -4, 0));
-		rig.updateToPos(new Vector3(1, -6, 0));
+		rig.focusPosition(new Vector3(1, -8, 0), CameraDeltas.FOCUS);
 		Frames.run(3);
-		Assert.Equal(-2, moved.position.y, 3);
-		rig.focusPosition(new Vector3(1, -8, 0), CameraDeltas.FOCUS, true);
+		Assert.Equal(-6, moved.position.y, 3);
+		rig.setCameraDelta(CameraDeltas.GAMEPLAY);
+		Frames.run(0.5f);
+		rig.focusPosition(new Vector3(1, -6, 0), CameraDeltas.FOCUS, true);
 		Assert.Equal(new Vector3(1, -4, -10), moved.position);
-		Frames.run(1.1f);
-		rig.updateToPos(new Vector3(1, -8, 0), true);
-		Assert.Equal(new Vector3(1, -6, -10), moved.position);
+		Frames.run(0.5f);
+		Assert.Equal(new Vector3(1, -4, -10), moved.position);
 
 		rig.constantMove(1);
 		rig.setDestX(3);
 		Frames.run(1);
-		Assert.Equal(-7, moved.position.y, 3);
+		Assert.Equal(-5, moved.position.y, 3);
 		Assert.InRange(moved.position.x, 2, 3);
 		rig.stopTracking();
 		Vector3 stopped = moved.position;
