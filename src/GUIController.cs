@@ -57,9 +57,7 @@ public class GUIController : MonoBehaviour {
 	public float bottomDelta = 0.3f;
 
 	protected void setPlatformElements() {
-		bool android = false;
-
-		android = true;
+		bool android = true;
 		
 		for (int a = 0; a < iosElements.Length; a++) {
 			iosElements[a].SetActive(!android);
@@ -231,7 +229,6 @@ public class GUIController : MonoBehaviour {
 	//---Messages
 	public LocalizedText newChestLocal;
 	public void showTreasureInfo(int treasureId, int number) {
-		string chestName = newChestLocal;
 		showMessage(newChestLocal.Value, 2.0f);
 	}
 	
