@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class FollowCamera : MonoBehaviour {
 	
-	Vector3 initialDelta = Vector3.zero;
+	Vector3 currentDelta = Vector3.zero;
 	Vector3 startDelta;
 	public Vector3[] deltas;
 	Vector3 destDelta = Vector3.zero;
@@ -130,10 +130,10 @@ public class FollowCamera : MonoBehaviour {
 		destDelta = deltas[(int)delta];
 		// The transition starts from the current delta, even if a previous change is still
 		// mid-way.
-		startDelta = initialDelta;
+		startDelta = currentDelta;
 		
 		if (immediatelly) {
-			initialDelta = destDelta;
+			currentDelta = destDelta;
 			changeTime = 1.0f;
 		} else {
 			changeTime = 0.0f;
@@ -143,9 +143,9 @@ public class FollowCamera : MonoBehaviour {
 	protected void changeDelta() {
 		if (changeTime < 1.0f) {
 			changeTime += Time.deltaTime;
-			destPos -= initialDelta;
-			initialDelta = Vector3.Lerp(startDelta, destDelta, changeTime);
-			destPos += initialDelta;
+			destPos -= currentDelta;
+			currentDelta = Vector3.Lerp(startDelta, destDelta, changeTime);
+			destPos += currentDelta;
 		}
 	}
 	
@@ -192,16 +192,16 @@ public class FollowCamera : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs only while initialDelta is zero. It captures the camera-to-target offset as delta 0 and
+	/// Runs only while currentDelta is zero. It captures the camera-to-target offset as delta 0 and
 	/// copies its z into every delta, so switching deltas never changes depth.
 	/// </summary>
 	public void calculateDelta(Vector3 pos) {
-		if (initialDelta == Vector3.zero) {
-			initialDelta = transform.position - pos;
+		if (currentDelta == Vector3.zero) {
+			currentDelta = transform.position - pos;
 			destPos = transform.position;
-			deltas[0] = initialDelta;
+			deltas[0] = currentDelta;
 			for (int a = 0; a < deltas.Length; a++) {
-				deltas[a] = new Vector3(deltas[a].x, deltas[a].y, initialDelta.z);
+				deltas[a] = new Vector3(deltas[a].x, deltas[a].y, currentDelta.z);
 			}
 		}
 	}
@@ -254,7 +254,7 @@ public class FollowCamera : MonoBehaviour {
 	/// </summary>
 	public void updateToPos(Vector3 pos, bool immediatelly = false) {
 		cameraState = CameraState.TRACKING;
-		destPos = pos + initialDelta;
+		destPos = pos + currentDelta;
 		if (immediatelly) {
 			transform.position = destPos;
 		}
